@@ -1,0 +1,10 @@
+using UnityEngine;
+
+/// <summary>
+/// Component with no members. Attaching it changes no behaviour.
+/// </summary>
+public class OnOffLifesButton : MonoBehaviour
+{
+
+
+}

@@ -1,0 +1,6 @@
+// Stand-in for Unity's PointerEventData.
+namespace UnityEngine.EventSystems;
+
+public class PointerEventData
+{
+}

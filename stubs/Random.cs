@@ -1,0 +1,9 @@
+// Stand-in for Unity's Random.
+namespace UnityEngine;
+
+public static class Random
+{
+  private static readonly System.Random random = new();
+
+  public static int Range(int minInclusive, int maxExclusive) => random.Next(minInclusive, maxExclusive);
+}

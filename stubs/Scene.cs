@@ -1,0 +1,7 @@
+// Stand-in for Unity's Scene.
+namespace UnityEngine.SceneManagement;
+
+public struct Scene
+{
+  public string name;
+}

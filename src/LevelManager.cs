@@ -369,6 +369,7 @@ public class LevelManager : MonoBehaviour
     // end.
     buttonManagerCanvas.sortingOrder = 6;
     chestAlreadySpawned = false;
+    highScoreAchieved = false;
     wallGeneratorManager.chestSpawning = false;
     wallGeneratorManager.wallIndex = 0;
     button.enabled = false;

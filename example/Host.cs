@@ -29,12 +29,8 @@ public class Host
   private void Build()
   {
     Color[] palette = { new Color(1f, 0.4f, 0.4f, 1f), new Color(0.4f, 1f, 0.4f, 1f), new Color(0.4f, 0.4f, 1f, 1f) };
-    info = Object.FindObjectOfType<GameDynamicDetailInformation>();
-    if (info == null)
-    {
-      info = Add<GameDynamicDetailInformation>();
-      info.wallColor = palette[0];
-    }
+    info = Add<GameDynamicDetailInformation>();
+    info.wallColor = palette[0];
     level = Add<LevelManager>();
     level.gameDynamicDetailInformation = info;
     level.playerBall = ball = Add<PlayerBall>();

@@ -22,12 +22,22 @@ public class GameDynamicDetailInformation : MonoBehaviour
   [HideInInspector]
   public bool playerIsDead;
   public Color wallColor;
+  public static GameDynamicDetailInformation instance;
 
   /// <summary>
   /// Kept across scene loads, so run flags such as inMenu and bounces survive a reload.
   /// </summary>
   private void Awake()
   {
+    if (instance != null)
+    {
+      foreach (var field in GetType().GetFields())
+      {
+        field.SetValue(this, field.GetValue(instance));
+      }
+      Destroy(instance.gameObject);
+    }
+    instance = this;
     DontDestroyOnLoad(this);
   }
 }

@@ -11,7 +11,8 @@ public class GameTests
   public GameTests()
   {
     PlayerPrefs.DeleteAll();
-    Object.Destroy(Object.FindObjectOfType<GameDynamicDetailInformation>()?.gameObject);
+    Object.Destroy(GameDynamicDetailInformation.instance?.gameObject);
+    GameDynamicDetailInformation.instance = null;
     host = new Host();
   }
 
@@ -131,10 +132,10 @@ public class GameTests
   [Fact]
   public void RedoBuildsTheSceneAnewAndKeepsTheGameInformation()
   {
-    var (info, level) = (host.info, host.level);
+    var level = host.level;
     Do("dash", "redo");
     Assert.NotSame(level, host.level);
-    Assert.Same(info, host.info);
-    Assert.False(info.inMenu);
+    Assert.Same(host.info, Object.FindObjectOfType<GameDynamicDetailInformation>());
+    Assert.False(host.info.inMenu);
   }
 }

@@ -8,10 +8,10 @@ public class CurrencyView : MonoBehaviour
 
   private void Start()
   {
-    UpdateCurrencyAnount();
+    UpdateCurrencyAmount();
   }
 
-  public void UpdateCurrencyAnount()
+  public void UpdateCurrencyAmount()
   {
     currencyText.text = currencyAmount.ToString();
   }

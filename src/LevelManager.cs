@@ -88,7 +88,7 @@ public class LevelManager : MonoBehaviour
   {
     yield return new WaitForSeconds(0.1f);
 
-    playerBall.ChangeTrailCOlor();
+    playerBall.ChangeTrailColor();
   }
 
   /// <summary>
@@ -301,7 +301,7 @@ public class LevelManager : MonoBehaviour
   public void AddCurrency(ObscuredInt currency)
   {
     currencyView.currencyAmount += currency;
-    currencyView.UpdateCurrencyAnount();
+    currencyView.UpdateCurrencyAmount();
 
   }
 
@@ -356,7 +356,7 @@ public class LevelManager : MonoBehaviour
     dashButton.SetActive(true);
     colorPaletteManager.ChangeTheColor();
     lightSourceColor.StartColorChangeDelay();
-    playerBall.ChangeTrailCOlor();
+    playerBall.ChangeTrailColor();
     // restarts cycles through 0 to 6.
     restarts++;
     if (restarts >= 7)
@@ -377,14 +377,14 @@ public class LevelManager : MonoBehaviour
     gameDynamicDetailInformation.scoreHoldInChestHard = 0;
     gameDynamicDetailInformation.scoreHoldInChestEasy = 0;
 
-    StartCoroutine(ResetartTheLevelAnimation());
+    StartCoroutine(RestartTheLevelAnimation());
   }
 
   /// <summary>
   /// The restart button returns after 1.2 s, and only if the run did not end again during the
   /// animation.
   /// </summary>
-  IEnumerator ResetartTheLevelAnimation()
+  IEnumerator RestartTheLevelAnimation()
   {
     gameDynamicDetailInformation.playerReseting = true;
     alreadyDead = false;

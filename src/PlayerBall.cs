@@ -56,7 +56,7 @@ public class PlayerBall : MonoBehaviour
     }
   }
 
-  public void ChangeTrailCOlor()
+  public void ChangeTrailColor()
   {
     trailRenderer.startColor = gameDynamicDetailInformation.wallColor;
   }

@@ -6,21 +6,21 @@ using UnityEngine;
 public class EventSubscriber : MonoBehaviour {
 
     private int fired;
-    bool faker;
+    bool pulsing;
     private Vector2 currentScale;
 
     // Use this for initialization
     void Start () {
-        Koreographer.Instance.RegisterForEvents("testID",FireEventDebugLog);
+        Koreographer.Instance.RegisterForEvents("testID",PulseOnBeat);
     }
 
-    void FireEventDebugLog(KoreographyEvent koreoEvent)
+    void PulseOnBeat(KoreographyEvent koreoEvent)
     {
-        if (!faker && koreoEvent.GetIntValue()> 80)
+        if (!pulsing && koreoEvent.GetIntValue()> 80)
         {
             currentScale = transform.localScale;
             // Ignores further beats until the shrink back finishes, about 0.2 seconds later.
-            faker = true;
+            pulsing = true;
             DOTween.Kill("IDAnimations");
             // A beat value of 100 scales by 1.3; values must exceed 80, so growth starts above
             // 1.04.
@@ -34,6 +34,6 @@ public class EventSubscriber : MonoBehaviour {
         yield return new WaitForSeconds(0.1f);
         transform.DOScale(currentScale, 0.1f).SetId("IDAnimations");
         yield return new WaitForSeconds(0.1f);
-        faker = false;
+        pulsing = false;
     }
 }

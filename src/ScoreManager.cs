@@ -21,7 +21,7 @@ public class ScoreManager : MonoBehaviour
 
     public void UpdateScore(int score)
     {
-        scoreText.text = string.Empty + score.ToString();
+        scoreText.text = score.ToString();
     }
 
     public void ShowComboBonusScores(int bonus)
